@@ -3,6 +3,7 @@ using System.Runtime.Serialization;
 
 using CyveDex.Channels;
 using CyveDex.Values;
+using Double = CyveDex.Values.Double;
 
 namespace CyveDex.Servers.Simulate
 {

@@ -2,6 +2,7 @@ using System;
 using System.Runtime.Serialization;
 
 using CyveDex.Values;
+using Double = CyveDex.Values.Double;
 using CyveDex.Channels;
 
 namespace CyveDex.Servers.Simulate
