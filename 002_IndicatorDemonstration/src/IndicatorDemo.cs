@@ -98,10 +98,8 @@ namespace IndicatorDemonstration
 			splashForm.Size = splashForm.Controls[0].Size;
 			// Center on nearest screen
 			Screen nearestScreen = Screen.FromControl(splashForm);
-			// Centring uses only the working-area width and height, not its origin, so on a screen
-			// whose working area does not start at 0,0 the splash lands offset.
-			splashForm.Left = (nearestScreen.WorkingArea.Width / 2) - (splashForm.Width / 2);
-			splashForm.Top = (nearestScreen.WorkingArea.Height / 2) - (splashForm.Height / 2);
+			splashForm.Left = nearestScreen.WorkingArea.Left + (nearestScreen.WorkingArea.Width / 2) - (splashForm.Width / 2);
+			splashForm.Top = nearestScreen.WorkingArea.Top + (nearestScreen.WorkingArea.Height / 2) - (splashForm.Height / 2);
 
 			Application.Run(context);
 		}

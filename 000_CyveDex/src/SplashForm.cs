@@ -1,0 +1,23 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace CyveDex.Demonstrations
+{
+	/// <summary>
+	/// The window shown while a demonstration starts: a borderless picture, off the task bar.
+	/// The picture itself is missing, so a blank placeholder of the same kind stands in.
+	/// </summary>
+	public class SplashForm:Form
+	{
+		public SplashForm()
+		{
+			PictureBox picture=new PictureBox();
+			picture.Size=new Size(400,250);
+			picture.BackColor=Color.White;
+			Controls.Add(picture);
+			FormBorderStyle=FormBorderStyle.None;
+			ShowInTaskbar=false;
+			StartPosition=FormStartPosition.Manual;
+		}
+	}
+}
