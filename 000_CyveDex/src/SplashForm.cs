@@ -17,7 +17,18 @@ namespace CyveDex.Demonstrations
 			Controls.Add(picture);
 			FormBorderStyle=FormBorderStyle.None;
 			ShowInTaskbar=false;
+			TopMost=true;
 			StartPosition=FormStartPosition.Manual;
+		}
+
+		/// <summary>
+		/// Paints at once where it is placed: the program starts its main form before it takes
+		/// messages again.
+		/// </summary>
+		protected override void OnLocationChanged(System.EventArgs e)
+		{
+			base.OnLocationChanged(e);
+			Controls[0].Refresh();
 		}
 	}
 }
