@@ -21,7 +21,7 @@ namespace CyveDex.Servers.Simulate
 		double minimum=0;
 		double maximum=1;
 
-		Random random=new Random();
+		Random random=new Random(Guid.NewGuid().GetHashCode());
 
 		public Noise()
 		{

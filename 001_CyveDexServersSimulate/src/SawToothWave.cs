@@ -80,7 +80,7 @@ namespace CyveDex.Servers.Simulate
 		{
 			// Phase is a fraction of a period. With period 2, phase 0.25 and t 3: (3+0.5)%2 is
 			// 1.5, divided by 2 gives 0.75 of the way from minimum to maximum.
-			this.Value=new Double(((newValue+period*phase)%period)/period*(maximum-minimum)+minimum);
+			this.Value=new Double((((newValue+period*phase)%period+period)%period)/period*(maximum-minimum)+minimum);
 		}
 		#endregion
 

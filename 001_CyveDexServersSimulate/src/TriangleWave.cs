@@ -76,7 +76,7 @@ namespace CyveDex.Servers.Simulate
 		{
 			// Position runs from 0 to 2 over one period. With period 2 and phase 0, t 1 gives 1,
 			// which is the peak.
-			double position=((newValue+period*phase)%period)/period*2;
+			double position=(((newValue+period*phase)%period+period)%period)/period*2;
 			// Folding values above 1 makes the second half fall back down. For example, t 1.5
 			// gives 1.5, which folds to 0.5, mid-range on the way down.
 			if(position>1)position=2-position;
