@@ -184,12 +184,12 @@ namespace Tests
 			Assert.Same(channel("Door Open"),doorOpen.SourceChannel);
 			Assert.Equal("Door Open",doorOpen.SourceChannel.Description);
 			Assert.True(alternates(get<Indicator>("indicatorEngineOn")));
-			Assert.Same(manualMode.States[1],IndicatorTests.ActiveState(manualMode));
-			get<CheckBox>("chkManualMode").Checked=true;
-			Assert.Equal(0,((Channel)channel("Manual Mode")).Value.ToDouble());
 			Assert.Same(manualMode.States[0],IndicatorTests.ActiveState(manualMode));
-			get<CheckBox>("chkManualMode").Checked=false;
+			get<CheckBox>("chkManualMode").Checked=true;
+			Assert.Equal(1,((Channel)channel("Manual Mode")).Value.ToDouble());
 			Assert.Same(manualMode.States[1],IndicatorTests.ActiveState(manualMode));
+			get<CheckBox>("chkManualMode").Checked=false;
+			Assert.Same(manualMode.States[0],IndicatorTests.ActiveState(manualMode));
 
 			tabControl.SelectedTab=get<TabPage>("tabDragAndDrop");
 			Assert.Equal(new Size(800,500),demo.Size);

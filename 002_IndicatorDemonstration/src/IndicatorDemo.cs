@@ -1364,17 +1364,16 @@ namespace IndicatorDemonstration
 		#endregion
 
 		/// <summary>
-		/// Event handler called when the Manual Mode check box changes; toggles the
-		/// Manual Mode variable between 0 and 1.
+		/// Event handler called when the Manual Mode check box changes; sets the
+		/// Manual Mode variable to 1 while the box is checked and to 0 while it is not.
 		/// </summary>
 		/// <param name="sender">Object sending the event.</param>
 		/// <param name="e">Event arguments associated with the event.</param>
 		private void chkManualMode_CheckedChanged(object sender, System.EventArgs e) 
 		{
 			NumericVariable chanNumericVariable1 = (NumericVariable)configuration.Children.GetObject( "Manual Mode" );
-			// The variable only ever holds 0 or 1; any non-zero value is treated as 1 and turned
-			// into 0 on the next toggle.
-			if( ((Channel)chanNumericVariable1).Value.ToDouble() == 0 )
+			// The variable only ever holds 0 or 1, following the check box.
+			if( chkManualMode.Checked )
 			{
 				((Channel)chanNumericVariable1).Value = new CyveDex.Values.Double((float)1);
 			}
