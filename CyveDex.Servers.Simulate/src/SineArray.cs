@@ -54,7 +54,6 @@ namespace CyveDex.Servers.Simulate
 		{
 			try
 			{
-				Value val=new Value();//done to get type details
 				period=info.GetDouble("Period");
 				phase=info.GetDouble("Phase");
 				minimum=info.GetDouble("Minimum");

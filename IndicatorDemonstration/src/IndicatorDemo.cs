@@ -1375,11 +1375,11 @@ namespace IndicatorDemonstration
 			// The variable only ever holds 0 or 1, following the check box.
 			if( chkManualMode.Checked )
 			{
-				((Channel)chanNumericVariable1).Value = new CyveDex.Values.Double((float)1);
+				chanNumericVariable1.Value = new CyveDex.Values.Double(1);
 			}
 			else
 			{
-				((Channel)chanNumericVariable1).Value = new CyveDex.Values.Double((float)0);
+				chanNumericVariable1.Value = new CyveDex.Values.Double(0);
 			}
 		}
 
