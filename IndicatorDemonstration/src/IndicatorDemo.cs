@@ -1298,20 +1298,20 @@ namespace IndicatorDemonstration
 		/// the active information/properties button.
 		/// </summary>
 		/// <param name="label">Description of the current button state.</param>
-		/// <param name="Indicator">reference to the information or properties button.</param>
-		override protected void UpdateInformationButtonLabels(string label,System.Windows.Forms.Button Indicator)
+		/// <param name="button">reference to the information or properties button.</param>
+		override protected void UpdateInformationButtonLabels(string label,System.Windows.Forms.Button button)
 		{
 			if(label=="Information <<")
 			{
-				if(Indicator!=null)
+				if(button!=null)
 				{
-					if(Indicator.Text.StartsWith("Properties") == true)
+					if(button.Text.StartsWith("Properties") == true)
 					{
 						if(label=="Information <<")
 						{
-							if(Indicator.Text=="Properties <<")
+							if(button.Text=="Properties <<")
 							{
-								if(Indicator==cmdShowProperties)
+								if(button==cmdShowProperties)
 								{
 									cmdShowStdIndicatorInfo.Text="Information >>";
 								}
